@@ -11,7 +11,7 @@ class Program
         foreach (var arg in args)
         {
             var pair = arg.Split(new[] { '=' }, 2);
-            installer.Context.Parameters[pair[0]] = pair[1];
+            installer.Context.Parameters[pair[0]] = pair.Length > 1 ? pair[1] : "";
         }
         installer.Install(new Hashtable());
         Console.WriteLine(installer.IsWinFSPInstalled());
